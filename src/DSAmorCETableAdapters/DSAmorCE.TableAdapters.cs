@@ -435,6 +435,82 @@ FROM         ArkInwWspolny";
 			return this.Update(p1, p16, p3, p4, p5, p6, p7, p8, p9, p10, p11, p12, p13, p14, p17, p16, p17);
 		}
 	}
+
+	[System.ComponentModel.DataObjectAttribute(true), System.ComponentModel.DesignerCategoryAttribute("code")]
+	public class ArkInwSpisaneTableAdapter : System.ComponentModel.Component
+	{
+		private SqlCeDataAdapter _adapter;
+
+		private SqlCeConnection _connection = new SqlCeConnection();
+
+		internal SqlCeConnection Connection
+		{
+			get
+			{
+				return this._connection;
+			}
+		}
+
+		private SqlCeDataAdapter Adapter
+		{
+			get
+			{
+				if (this._adapter == null)
+				{
+					this._adapter = new SqlCeDataAdapter();
+					this._adapter.SelectCommand = new SqlCeCommand();
+					this._adapter.SelectCommand.Connection = this.Connection;
+					this._adapter.SelectCommand.CommandText = "SELECT KodKreskowy, Nazwa, ZakNew, Uwagi, DataSpis FROM ArkInwSpisane";
+					// Each count record is only inserted, with its values taken from the row.
+					this._adapter.InsertCommand = new SqlCeCommand();
+					this._adapter.InsertCommand.Connection = this.Connection;
+					this._adapter.InsertCommand.CommandText = "INSERT INTO ArkInwSpisane (KodKreskowy, Nazwa, ZakNew, Uwagi, DataSpis) VALUES (@p1, @p2, @p3, @p4, @p5)";
+					this._adapter.InsertCommand.Parameters.Add(new SqlCeParameter("@p1", System.Data.SqlDbType.NVarChar, 40, System.Data.ParameterDirection.Input, true, 0, 0, "KodKreskowy", System.Data.DataRowVersion.Current, null));
+					this._adapter.InsertCommand.Parameters.Add(new SqlCeParameter("@p2", System.Data.SqlDbType.NVarChar, 40, System.Data.ParameterDirection.Input, true, 0, 0, "Nazwa", System.Data.DataRowVersion.Current, null));
+					this._adapter.InsertCommand.Parameters.Add(new SqlCeParameter("@p3", System.Data.SqlDbType.Int, 4, System.Data.ParameterDirection.Input, true, 0, 0, "ZakNew", System.Data.DataRowVersion.Current, null));
+					this._adapter.InsertCommand.Parameters.Add(new SqlCeParameter("@p4", System.Data.SqlDbType.NVarChar, 60, System.Data.ParameterDirection.Input, true, 0, 0, "Uwagi", System.Data.DataRowVersion.Current, null));
+					this._adapter.InsertCommand.Parameters.Add(new SqlCeParameter("@p5", System.Data.SqlDbType.DateTime, 8, System.Data.ParameterDirection.Input, true, 0, 0, "DataSpis", System.Data.DataRowVersion.Current, null));
+				}
+				return this._adapter;
+			}
+		}
+
+		public virtual int Fill(DSAmorCE.ArkInwSpisaneDataTable dataTable)
+		{
+			dataTable.Clear();
+			return this.Adapter.Fill(dataTable);
+		}
+
+		public virtual int Update(System.Data.DataRow dataRow)
+		{
+			return this.Adapter.Update(new System.Data.DataRow[] {
+						dataRow});
+		}
+	}
+
+	[System.ComponentModel.DataObjectAttribute(true), System.ComponentModel.DesignerCategoryAttribute("code")]
+	public class SZaklWspolnyTableAdapter : System.ComponentModel.Component
+	{
+		private SqlCeConnection _connection = new SqlCeConnection();
+
+		internal SqlCeConnection Connection
+		{
+			get
+			{
+				return this._connection;
+			}
+		}
+
+		public virtual int Fill(DSAmorCE.SZaklWspolnyDataTable dataTable)
+		{
+			SqlCeDataAdapter adapter = new SqlCeDataAdapter();
+			adapter.SelectCommand = new SqlCeCommand();
+			adapter.SelectCommand.Connection = this.Connection;
+			adapter.SelectCommand.CommandText = "SELECT SZaklWspolny, Nazwa FROM SZaklWspolny";
+			dataTable.Clear();
+			return adapter.Fill(dataTable);
+		}
+	}
 }
 
 namespace DSAmorCEUtil
