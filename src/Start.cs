@@ -64,6 +64,8 @@ namespace Inwentaryzacja
             // Plants are loaded first, because the settings read below select a plant in the list
             // bound to this table.
             adZaklady.Fill(dsAmorCE.SZaklWspolny);
+            // Mono's ComboBox does not follow the list's current row when the list is filled.
+            cmbZaklady.SelectedIndex = bsZaklady.Position;
             fPocz.Postep = 10;
 			adSpis.Fill(dsAmorCE.ArkInwSpisane);
             fPocz.Postep = 60;
@@ -653,7 +655,6 @@ namespace Inwentaryzacja
             this.bsZaklady.AllowNew = false;
             this.bsZaklady.DataMember = "SZaklWspolny";
             this.bsZaklady.DataSource = this.dsAmorCE;
-            this.bsZaklady.Sort = "Nazwa";
             // 
             // dsAmorCE
             // 
@@ -786,6 +787,8 @@ namespace Inwentaryzacja
             this.KeyDown += new KeyEventHandler(this.Start_KeyDown_2);
             ((System.ComponentModel.ISupportInitialize)(this.bsZaklady)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dsAmorCE)).EndInit();
+            // Mono's BindingSource takes Sort only once its list is bound, after EndInit.
+            this.bsZaklady.Sort = "Nazwa";
             this.panelParametry.ResumeLayout(false);
             this.ResumeLayout(false);
         }
