@@ -88,7 +88,7 @@ namespace Inwentaryzacja
         // Display OEM Information.
         // Declare the external function imports
         private const int SPI_GETOEMINFO = 258;
-        [System.Runtime.InteropServices.DllImport("coredll.dll")]
+        [System.Runtime.InteropServices.DllImport("coredll.dll", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int SystemParametersInfo(int uiAction, int uiParam, string pvParam, int fWinIni);
         public string OEMInfo()
         {
