@@ -64,8 +64,6 @@ namespace Inwentaryzacja
             // Plants are loaded first, because the settings read below select a plant in the list
             // bound to this table.
             adZaklady.Fill(dsAmorCE.SZaklWspolny);
-            // Mono's ComboBox does not follow the list's current row when the list is filled.
-            cmbZaklady.SelectedIndex = bsZaklady.Position;
             fPocz.Postep = 10;
 			adSpis.Fill(dsAmorCE.ArkInwSpisane);
             fPocz.Postep = 60;
@@ -427,6 +425,16 @@ namespace Inwentaryzacja
         }
 
 
+        private void bsZaklady_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
+        {
+            // Mono's ComboBox drops its selection whenever the plant list is reset (filled, or its
+            // changes accepted). The list's current row still holds the chosen plant.
+            if (cmbZaklady.SelectedIndex != bsZaklady.Position)
+            {
+                cmbZaklady.SelectedIndex = bsZaklady.Position;
+            }
+        }
+
         #endregion
 
         #region "Funkcje inne"
@@ -655,6 +663,7 @@ namespace Inwentaryzacja
             this.bsZaklady.AllowNew = false;
             this.bsZaklady.DataMember = "SZaklWspolny";
             this.bsZaklady.DataSource = this.dsAmorCE;
+            this.bsZaklady.ListChanged += new System.ComponentModel.ListChangedEventHandler(this.bsZaklady_ListChanged);
             // 
             // dsAmorCE
             // 
