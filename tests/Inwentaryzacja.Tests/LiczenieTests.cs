@@ -44,13 +44,17 @@ namespace Inwentaryzacja.Tests
         [Fact]
         public void ScanningUnderAnotherPlantCountsACopyWithTheNextLP()
         {
+            // Counted under 101 (LP 1) and 105 (LP 2); now scanned under 107.
             Sql("UPDATE ArkInwWspolny SET WskEdycji = 1, Ilosc = 1 WHERE KodKreskowy = 'A1-123-456'");
+            Sql("INSERT INTO ArkInwWspolny (Rok, KodKreskowy, KodInwMob, KRST, NrInw, Nazwa, ZakOld, ZakNew, WskEdycji, LP, Ilosc) VALUES (2026, 'A1-123-456', 'A1', 123, '456', 'Biurko', 101, 105, 1, 2, 1)");
+            Sql("INSERT INTO SZaklWspolny VALUES (107, 'Zakład Wschód')");
+            Ustawienia(107, "");
             Start okno = Uruchom();
 
             Skanuj(okno, "A1-123-456");
 
-            Assert.Equal(new object[] { 101, 1 }, Sql("SELECT ZakNew, Ilosc FROM ArkInwWspolny WHERE KodKreskowy = 'A1-123-456' AND LP = 1"));
-            Assert.Equal(new object[] { 105, 1, true }, Sql("SELECT ZakNew, Ilosc, WskEdycji FROM ArkInwWspolny WHERE KodKreskowy = 'A1-123-456' AND LP = 2"));
+            Assert.Equal(new object[] { 105, 1 }, Sql("SELECT ZakNew, Ilosc FROM ArkInwWspolny WHERE KodKreskowy = 'A1-123-456' AND LP = 2"));
+            Assert.Equal(new object[] { 107, 1, true }, Sql("SELECT ZakNew, Ilosc, WskEdycji FROM ArkInwWspolny WHERE KodKreskowy = 'A1-123-456' AND LP = 3"));
         }
 
         [Fact]
