@@ -81,6 +81,7 @@ namespace Inwentaryzacja
             // btnOK
             // 
             this.btnOK.DialogResult = DialogResult.OK;
+            this.btnOK.Font = new Font("Tahoma", 8F, FontStyle.Regular);
             this.btnOK.Location = new Point(7, 135);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new Size(111, 20);
@@ -90,6 +91,7 @@ namespace Inwentaryzacja
             // btnAnuluj
             // 
             this.btnAnuluj.DialogResult = DialogResult.Cancel;
+            this.btnAnuluj.Font = new Font("Tahoma", 8F, FontStyle.Regular);
             this.btnAnuluj.Location = new Point(125, 135);
             this.btnAnuluj.Name = "btnAnuluj";
             this.btnAnuluj.Size = new Size(111, 20);

@@ -84,6 +84,7 @@ namespace Inwentaryzacja
             // 
             // btnZamknij
             // 
+            this.btnZamknij.Font = new Font("Tahoma", 8F, FontStyle.Regular);
             this.btnZamknij.Location = new Point(129, 245);
             this.btnZamknij.Name = "btnZamknij";
             this.btnZamknij.Size = new Size(107, 20);

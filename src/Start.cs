@@ -651,6 +651,7 @@ namespace Inwentaryzacja
             // 
             // btnScanner
             // 
+            this.btnScanner.Font = new Font("Tahoma", 8F, FontStyle.Regular);
             this.btnScanner.Location = new Point(129, 248);
             this.btnScanner.Name = "btnScanner";
             this.btnScanner.Size = new Size(111, 20);
@@ -673,6 +674,7 @@ namespace Inwentaryzacja
             // 
             // btnModyfikacja
             // 
+            this.btnModyfikacja.Font = new Font("Tahoma", 8F, FontStyle.Regular);
             this.btnModyfikacja.Location = new Point(8, 225);
             this.btnModyfikacja.Name = "btnModyfikacja";
             this.btnModyfikacja.Size = new Size(224, 20);
@@ -767,6 +769,7 @@ namespace Inwentaryzacja
             // 
             // btnDopiszUjawniony
             // 
+            this.btnDopiszUjawniony.Font = new Font("Tahoma", 8F, FontStyle.Regular);
             this.btnDopiszUjawniony.Location = new Point(7, 248);
             this.btnDopiszUjawniony.Name = "btnDopiszUjawniony";
             this.btnDopiszUjawniony.Size = new Size(111, 20);
