@@ -35,16 +35,23 @@ namespace Inwentaryzacja.Tests
                 (2026, 'A1-123-456', 'A1', 123, '456', 'Biurko', 101, 101, 'stare', 1, 1),
                 (2026, 'A1-491-002', 'A1', 491, '002', 'Krzesło', 105, 105, '', 1, 1),
                 (2026, 'C2-803-010', 'C2', 803, '010', 'Laptop', 105, 105, '', 1, 1)");
-            // Each modal dialog takes the next answer; a message box's text (Mono's MessageBoxForm
-            // keeps it in msgbox_text) or a form's caption is kept.
+            // Each modal dialog takes the next answer, or is closed when none is left; a message
+            // box's text (Mono's MessageBoxForm keeps it in msgbox_text) or a form's caption is kept.
             timer.Tick += (s, e) =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                if (dialog != null && odpowiedzi.Count > 0)
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
+                if (dialog != null)
                 {
                     FieldInfo tekst = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     pytania.Add(tekst != null ? (string)tekst.GetValue(dialog) : dialog.Text);
-                    odpowiedzi.Dequeue()(dialog);
+                    if (odpowiedzi.Count > 0)
+                    {
+                        odpowiedzi.Dequeue()(dialog);
+                    }
+                    else
+                    {
+                        dialog.Close();
+                    }
                 }
             };
             timer.Start();
