@@ -12,12 +12,11 @@ namespace System.Data.SqlServerCe
     public class SqlCeConnection : DbConnection
     {
         private SqliteConnection sqlite;
-        private ConnectionState state = ConnectionState.Closed;
 
         public override string ConnectionString { get; set; }
         public override string Database => "";
         public override string ServerVersion => "SQLite";
-        public override ConnectionState State => state;
+        public override ConnectionState State => sqlite != null ? ConnectionState.Open : ConnectionState.Closed;
         internal SqliteConnection Sqlite => sqlite;
 
         // "DataSource=<path>" or "Data Source =<path>;": the key may hold spaces.
@@ -45,9 +44,9 @@ namespace System.Data.SqlServerCe
             {
                 throw new FileNotFoundException("The database file cannot be found: " + path, path);
             }
-            sqlite = new SqliteConnection("Data Source=" + path);
-            sqlite.Open();
-            state = ConnectionState.Open;
+            SqliteConnection polaczenie = new SqliteConnection("Data Source=" + path);
+            polaczenie.Open();
+            sqlite = polaczenie;
         }
 
         public override void Close()
@@ -57,7 +56,6 @@ namespace System.Data.SqlServerCe
                 sqlite.Close();
                 sqlite = null;
             }
-            state = ConnectionState.Closed;
         }
 
         public override void ChangeDatabase(string databaseName) => throw new NotSupportedException();
