@@ -20,7 +20,8 @@ namespace Inwentaryzacja
 
 
         // Declare the external function imports
-        public extern IntPtr FindWindow(String ClassName, String WindowName);
+        [System.Runtime.InteropServices.DllImport("coredll.dll", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        public static extern IntPtr FindWindow(String ClassName, String WindowName);
         [System.Runtime.InteropServices.DllImport("coredll.dll", EntryPoint = "KernelIoControl")]
         private static extern bool KernelIoControl(int IoControlCode, IntPtr InputBuffer, int InputBufferSize, byte[] OutputBuffer, int OutputBufferSize, ref int BytesReturned);
 
