@@ -162,7 +162,7 @@ namespace Inwentaryzacja
                     }
                     txtKodPaskowy.Text = rw.KodKreskowy;
                     // The code entered in the form may already be on the sheet. In that case
-                    // nothing is inserted, and the returned row is only updated below.
+                    // nothing is inserted, and the row on the sheet is updated below.
                     if (dsAmorCE.ArkInwWspolny.ZnajdzKodKreskowy(rw.KodKreskowy) == null)
                     {
                         txtKodPaskowy.Text = rw.KodKreskowy;
@@ -171,6 +171,10 @@ namespace Inwentaryzacja
                         rw.LP = 1;
                         dsAmorCE.ArkInwWspolny.AddArkInwWspolnyRow(rw);
                         this.adWspolne.Insert(rw.Rok, rw.KodKreskowy, rw.KodInwMob, rw.KRST, rw.NrInw, rw.Nazwa, rw.ZakOld, rw.ZakNew, rw.Uwagi, rw.WskEdycji, rw.SyMod, rw.Lokalizacja, rw.LokalizacjaOld, rw.Ilosc, rw.LP);
+                    }
+                    else
+                    {
+                        rw = dsAmorCE.ArkInwWspolny.ZnajdzKodKreskowyZaklad(rw.KodKreskowy, nrZak) ?? dsAmorCE.ArkInwWspolny.ZnajdzKodKreskowy(rw.KodKreskowy);
                     }
 
                 }
@@ -186,12 +190,12 @@ namespace Inwentaryzacja
                                 // barcode can exist once per plant. Example: LP 1 under the old
                                 // plant gives LP 2 under the current one.
                                 int nrTmp = rw.LP + 1;                                
-                                // This copy is added to the in-memory table and then accepted, so
-                                // it is not sent to the database a second time. The Insert below
-                                // writes it directly.
+                                // The Insert writes this copy directly; only then is it added to the
+                                // in-memory table and accepted, so it is not sent to the database a
+                                // second time, and a copy that the database refused is not kept.
+                                this.adWspolne.Insert(rw.Rok, rw.KodKreskowy, rw.KodInwMob, rw.KRST, rw.NrInw, rw.Nazwa, rw.ZakOld, nrZak, "", true, rw.SyMod, rw.Lokalizacja, rw.LokalizacjaOld, 0, nrTmp);
                                 dsAmorCE.ArkInwWspolny.AddArkInwWspolnyRow(rw.Rok, rw.KodKreskowy, rw.KodInwMob, rw.KRST, rw.NrInw, rw.Nazwa, rw.ZakOld, nrZak, "", true, rw.SyMod, rw.Lokalizacja, rw.LokalizacjaOld, nrTmp, 0);
                                 dsAmorCE.ArkInwWspolny.AcceptChanges();
-                                this.adWspolne.Insert(rw.Rok, rw.KodKreskowy, rw.KodInwMob, rw.KRST, rw.NrInw, rw.Nazwa, rw.ZakOld, nrZak, "", true, rw.SyMod, rw.Lokalizacja, rw.LokalizacjaOld, 0, nrTmp);
                                 // The lookup is repeated so the rest of the method updates the new
                                 // copy for this plant, not the row that was found first.
                                 rw = dsAmorCE.ArkInwWspolny.ZnajdzKodKreskowyZaklad(kodPask, nrZak);                                
@@ -233,6 +237,12 @@ namespace Inwentaryzacja
                         }
                         catch
                         {
+                            // Without its copy the found row belongs to another plant; the error
+                            // is shown below and that row is left as it is.
+                            if (rw.ZakNew != nrZak)
+                            {
+                                throw;
+                            }
                         }
                     }
                 }

@@ -20,6 +20,13 @@ namespace Inwentaryzacja.Tests
             Assert.Equal("Brak pozycji na arkuszu spisowym. Czy dopisujesz do arkusza?", pytania[1]);
             Assert.Equal(new object[] { "A1", 777, "88-9", "Szafa", 0, 105, 1, 1, true },
                 Sql("SELECT KodInwMob, KRST, NrInw, Nazwa, ZakOld, ZakNew, LP, Ilosc, WskEdycji FROM ArkInwWspolny WHERE KodKreskowy = 'A1-777-88-9'"));
+
+            // A code changed in the form to one already on the sheet counts that row.
+            Odpowiedz(DialogResult.Yes);
+            Wypelnij("Szafa", f => f.KodPaskowy = "A1-491-002");
+            Skanuj(okno, "A1-777-88-8");
+            Assert.Equal(new object[] { "Krzesło", 1, 1, true }, Sql("SELECT Nazwa, LP, Ilosc, WskEdycji FROM ArkInwWspolny WHERE KodKreskowy = 'A1-491-002'"));
+            Assert.Equal(4L, Sql("SELECT COUNT(*) FROM ArkInwWspolny")[0]);
         }
 
         [Fact]

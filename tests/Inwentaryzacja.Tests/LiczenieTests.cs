@@ -49,8 +49,16 @@ namespace Inwentaryzacja.Tests
             Sql("INSERT INTO ArkInwWspolny (Rok, KodKreskowy, KodInwMob, KRST, NrInw, Nazwa, ZakOld, ZakNew, WskEdycji, LP, Ilosc) VALUES (2026, 'A1-123-456', 'A1', 123, '456', 'Biurko', 101, 105, 1, 2, 1)");
             Sql("INSERT INTO SZaklWspolny VALUES (107, 'Zakład Wschód')");
             Ustawienia(107, "");
+            Sql("CREATE TRIGGER odmowa BEFORE INSERT ON ArkInwWspolny BEGIN SELECT RAISE(ABORT, 'odmowa'); END");
             Start okno = Uruchom();
 
+            // A copy that the database refuses is shown as an error and changes no row.
+            Skanuj(okno, "A1-123-456");
+            Assert.Contains("odmowa", pytania.Last());
+            Assert.Equal(new object[] { 105, 1 }, Sql("SELECT ZakNew, Ilosc FROM ArkInwWspolny WHERE KodKreskowy = 'A1-123-456' AND LP = 2"));
+            Assert.Null(Sql("SELECT * FROM ArkInwWspolny WHERE LP = 3"));
+
+            Sql("DROP TRIGGER odmowa");
             Skanuj(okno, "A1-123-456");
 
             Assert.Equal(new object[] { 105, 1 }, Sql("SELECT ZakNew, Ilosc FROM ArkInwWspolny WHERE KodKreskowy = 'A1-123-456' AND LP = 2"));
