@@ -137,12 +137,12 @@ namespace Inwentaryzacja
                     rw = dsAmorCE.ArkInwWspolny.ZnajdzKodKreskowy(kodPask);                    
                 }
 
-                string[] tst = kodPask.Split('-');                
+                string[] czesciKodu = kodPask.Split('-');                
                 if (rw == null)
                 {
                     // Codes with at least three dash-separated parts ask before being added.
                     // Shorter codes go straight to the manual entry form.
-                    if (tst.Length >= 3)
+                    if (czesciKodu.Length >= 3)
                     {
 						System.Media.SystemSounds.Question.Play();
                         System.Windows.Forms.DialogResult r = MessageBox.Show("Brak pozycji na arkuszu spisowym. Czy dopisujesz do arkusza?", "Brak pozycji", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
@@ -207,13 +207,12 @@ namespace Inwentaryzacja
                             
                             if (rwSp != null)
                             {
-                                DateTime now = System.DateTime.Now;
-                                TimeSpan conversion = now - rwSp.DataSpis;
+                                TimeSpan czasOdSpisu = DateTime.Now - rwSp.DataSpis;
                                 // A scan more than 5 minutes after the first count asks whether to
                                 // count again. A scan within 5 minutes clears czyStan: the
                                 // quantity is left alone and the notes are replaced instead of
                                 // appended.
-                                if (conversion.TotalMinutes > 5)
+                                if (czasOdSpisu.TotalMinutes > 5)
                                 {
 								    System.Media.SystemSounds.Question.Play();
 								    System.Media.SystemSounds.Beep.Play();
@@ -332,14 +331,14 @@ namespace Inwentaryzacja
 
             kodP = fEd.KodPaskowy;
 
-            string[] kodPask = kodP.Split(new Char[]{'-'});
-            if (kodPask.Length >= 3)
+            string[] czesciKodu = kodP.Split(new Char[]{'-'});
+            if (czesciKodu.Length >= 3)
             {
-                rwTmp.KodInwMob = kodPask[0];
-                rwTmp.KRST = int.Parse(kodPask[1]);
-                for (int i = 2; i < kodPask.Length; i++)
+                rwTmp.KodInwMob = czesciKodu[0];
+                rwTmp.KRST = int.Parse(czesciKodu[1]);
+                for (int i = 2; i < czesciKodu.Length; i++)
                 {
-                    rwTmp.NrInw += kodPask[i] + "-";
+                    rwTmp.NrInw += czesciKodu[i] + "-";
                 }
                 rwTmp.NrInw = rwTmp.NrInw.TrimEnd(new Char[]{'-'});
             }
