@@ -83,7 +83,7 @@ namespace Inwentaryzacja
             {
                 // If the scanner tool can't be started, the error is ignored and focus returns to
                 // the code field.
-                Process p = Process.Start(@"\Program Files\Power Tools\ScanWedge.exe", "");
+                Process.Start(@"\Program Files\Power Tools\ScanWedge.exe", "");
             }
             catch
             {
@@ -203,7 +203,7 @@ namespace Inwentaryzacja
 						else if (czyUWoj)
 						{
                             // Czy pozycje które już zostały zespisane po 5 min. pamięta w arkusz spisanych
-                            DSAmorCE.ArkInwSpisaneRow rwSp = dsAmorCE.ArkInwSpisane.FirstOrDefault<DSAmorCE.ArkInwSpisaneRow>(r => r.KodKreskowy == rw.KodKreskowy);
+                            DSAmorCE.ArkInwSpisaneRow rwSp = dsAmorCE.ArkInwSpisane.FirstOrDefault(r => r.KodKreskowy == rw.KodKreskowy);
                             
                             if (rwSp != null)
                             {
@@ -311,7 +311,7 @@ namespace Inwentaryzacja
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString(), "Wystąpił błąd");
+                MessageBox.Show(ex.Message, "Wystąpił błąd");
             }
 
             txtKodPaskowy.SelectAll();
