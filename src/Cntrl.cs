@@ -39,10 +39,10 @@ namespace Inwentaryzacja
                 // The device ID must fit in these 256 bytes. If it does not, KernelIoControl
                 // reports failure.
                 byte[] outbuff = new byte[0x100];
-                int outsize = outbuff.Length, OutSize = 0;
+                int outsize = outbuff.Length, bytesReturned = 0;
                 // Call HAL device driver.
                 bool ret = KernelIoControl(IOCTL_HAL_GET_DEVICEID, 
-                    IntPtr.Zero, 0, outbuff, outsize, ref OutSize);
+                    IntPtr.Zero, 0, outbuff, outsize, ref bytesReturned);
                 // A failed call returns null, which is a different result from the empty string
                 // returned on an exception.
                 if (!ret)
