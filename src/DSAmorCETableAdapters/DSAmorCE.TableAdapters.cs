@@ -222,8 +222,7 @@ FROM         ArkInwWspolny";
 				dataTable.Clear();
 			}
 			// Returns the number of rows added or refreshed. An empty table gives 0.
-			int returnValue = this.Adapter.Fill(dataTable);
-			return returnValue;
+			return this.Adapter.Fill(dataTable);
 		}
 
 		[System.Diagnostics.DebuggerNonUserCode, System.ComponentModel.DataObjectMethodAttribute(System.ComponentModel.DataObjectMethodType.Select, true)]
@@ -266,14 +265,14 @@ FROM         ArkInwWspolny";
 		[System.Diagnostics.DebuggerNonUserCode, System.ComponentModel.DataObjectMethodAttribute(System.ComponentModel.DataObjectMethodType.Insert, true)]
 		public virtual int Insert(int p1, string p2, string p3, int p4, string p5, string p6, int p7, int p8, string p9, bool p10, int p11, int p12, int p13, int p14, int p15)
 		{
-			this.Adapter.InsertCommand.Parameters[0].Value = ((int)(p1));
+			this.Adapter.InsertCommand.Parameters[0].Value = p1;
 			if ((p2 == null))
 			{
 				throw new System.ArgumentNullException("p2");
 			}
 			else
 			{
-				this.Adapter.InsertCommand.Parameters[1].Value = ((string)(p2));
+				this.Adapter.InsertCommand.Parameters[1].Value = p2;
 			}
 			if ((p3 == null))
 			{
@@ -281,16 +280,16 @@ FROM         ArkInwWspolny";
 			}
 			else
 			{
-				this.Adapter.InsertCommand.Parameters[2].Value = ((string)(p3));
+				this.Adapter.InsertCommand.Parameters[2].Value = p3;
 			}
-			this.Adapter.InsertCommand.Parameters[3].Value = ((int)(p4));
+			this.Adapter.InsertCommand.Parameters[3].Value = p4;
 			if ((p5 == null))
 			{
 				throw new System.ArgumentNullException("p5");
 			}
 			else
 			{
-				this.Adapter.InsertCommand.Parameters[4].Value = ((string)(p5));
+				this.Adapter.InsertCommand.Parameters[4].Value = p5;
 			}
 			if ((p6 == null))
 			{
@@ -298,24 +297,24 @@ FROM         ArkInwWspolny";
 			}
 			else
 			{
-				this.Adapter.InsertCommand.Parameters[5].Value = ((string)(p6));
+				this.Adapter.InsertCommand.Parameters[5].Value = p6;
 			}
-			this.Adapter.InsertCommand.Parameters[6].Value = ((int)(p7));
-			this.Adapter.InsertCommand.Parameters[7].Value = ((int)(p8));
+			this.Adapter.InsertCommand.Parameters[6].Value = p7;
+			this.Adapter.InsertCommand.Parameters[7].Value = p8;
 			if ((p9 == null))
 			{
 				throw new System.ArgumentNullException("p9");
 			}
 			else
 			{
-				this.Adapter.InsertCommand.Parameters[8].Value = ((string)(p9));
+				this.Adapter.InsertCommand.Parameters[8].Value = p9;
 			}
-			this.Adapter.InsertCommand.Parameters[9].Value = ((bool)(p10));
-			this.Adapter.InsertCommand.Parameters[10].Value = ((int)(p11));
-			this.Adapter.InsertCommand.Parameters[11].Value = ((int)(p12));
-			this.Adapter.InsertCommand.Parameters[12].Value = ((int)(p13));
-			this.Adapter.InsertCommand.Parameters[13].Value = ((int)(p14));
-			this.Adapter.InsertCommand.Parameters[14].Value = ((int)(p15));
+			this.Adapter.InsertCommand.Parameters[9].Value = p10;
+			this.Adapter.InsertCommand.Parameters[10].Value = p11;
+			this.Adapter.InsertCommand.Parameters[11].Value = p12;
+			this.Adapter.InsertCommand.Parameters[12].Value = p13;
+			this.Adapter.InsertCommand.Parameters[13].Value = p14;
+			this.Adapter.InsertCommand.Parameters[14].Value = p15;
 			// The state is recorded first so the finally block can restore it. The connection is
 			// closed again only if it was closed on entry, and a caller who opened it keeps it
 			// open.
@@ -331,8 +330,7 @@ FROM         ArkInwWspolny";
 			{
 				// Returns the number of rows inserted: 1 on success. An engine error propagates
 				// after the finally block has run.
-				int returnValue = this.Adapter.InsertCommand.ExecuteNonQuery();
-				return returnValue;
+				return this.Adapter.InsertCommand.ExecuteNonQuery();
 			}
 			finally
 			{
@@ -346,14 +344,14 @@ FROM         ArkInwWspolny";
 		[System.Diagnostics.DebuggerNonUserCode, System.ComponentModel.DataObjectMethodAttribute(System.ComponentModel.DataObjectMethodType.Update, true)]
 		public virtual int Update(int p1, string p2, string p3, int p4, string p5, string p6, int p7, int p8, string p9, bool p10, int p11, int p12, int p13, int p14, int p15, string p16, int p17)
 		{
-			this.Adapter.UpdateCommand.Parameters[0].Value = ((int)(p1));
+			this.Adapter.UpdateCommand.Parameters[0].Value = p1;
 			if ((p2 == null))
 			{
 				throw new System.ArgumentNullException("p2");
 			}
 			else
 			{
-				this.Adapter.UpdateCommand.Parameters[1].Value = ((string)(p2));
+				this.Adapter.UpdateCommand.Parameters[1].Value = p2;
 			}
 			if ((p3 == null))
 			{
@@ -361,16 +359,16 @@ FROM         ArkInwWspolny";
 			}
 			else
 			{
-				this.Adapter.UpdateCommand.Parameters[2].Value = ((string)(p3));
+				this.Adapter.UpdateCommand.Parameters[2].Value = p3;
 			}
-			this.Adapter.UpdateCommand.Parameters[3].Value = ((int)(p4));
+			this.Adapter.UpdateCommand.Parameters[3].Value = p4;
 			if ((p5 == null))
 			{
 				throw new System.ArgumentNullException("p5");
 			}
 			else
 			{
-				this.Adapter.UpdateCommand.Parameters[4].Value = ((string)(p5));
+				this.Adapter.UpdateCommand.Parameters[4].Value = p5;
 			}
 			if ((p6 == null))
 			{
@@ -378,33 +376,33 @@ FROM         ArkInwWspolny";
 			}
 			else
 			{
-				this.Adapter.UpdateCommand.Parameters[5].Value = ((string)(p6));
+				this.Adapter.UpdateCommand.Parameters[5].Value = p6;
 			}
-			this.Adapter.UpdateCommand.Parameters[6].Value = ((int)(p7));
-			this.Adapter.UpdateCommand.Parameters[7].Value = ((int)(p8));
+			this.Adapter.UpdateCommand.Parameters[6].Value = p7;
+			this.Adapter.UpdateCommand.Parameters[7].Value = p8;
 			if ((p9 == null))
 			{
 				throw new System.ArgumentNullException("p9");
 			}
 			else
 			{
-				this.Adapter.UpdateCommand.Parameters[8].Value = ((string)(p9));
+				this.Adapter.UpdateCommand.Parameters[8].Value = p9;
 			}
-			this.Adapter.UpdateCommand.Parameters[9].Value = ((bool)(p10));
-			this.Adapter.UpdateCommand.Parameters[10].Value = ((int)(p11));
-			this.Adapter.UpdateCommand.Parameters[11].Value = ((int)(p12));
-			this.Adapter.UpdateCommand.Parameters[12].Value = ((int)(p13));
-			this.Adapter.UpdateCommand.Parameters[13].Value = ((int)(p14));
-			this.Adapter.UpdateCommand.Parameters[14].Value = ((int)(p15));
+			this.Adapter.UpdateCommand.Parameters[9].Value = p10;
+			this.Adapter.UpdateCommand.Parameters[10].Value = p11;
+			this.Adapter.UpdateCommand.Parameters[11].Value = p12;
+			this.Adapter.UpdateCommand.Parameters[12].Value = p13;
+			this.Adapter.UpdateCommand.Parameters[13].Value = p14;
+			this.Adapter.UpdateCommand.Parameters[14].Value = p15;
 			if ((p16 == null))
 			{
 				throw new System.ArgumentNullException("p16");
 			}
 			else
 			{
-				this.Adapter.UpdateCommand.Parameters[15].Value = ((string)(p16));
+				this.Adapter.UpdateCommand.Parameters[15].Value = p16;
 			}
-			this.Adapter.UpdateCommand.Parameters[16].Value = ((int)(p17));
+			this.Adapter.UpdateCommand.Parameters[16].Value = p17;
 			System.Data.ConnectionState previousConnectionState = this.Adapter.UpdateCommand.Connection.State;
 			if (((this.Adapter.UpdateCommand.Connection.State & System.Data.ConnectionState.Open) 
 						!= System.Data.ConnectionState.Open))
@@ -414,8 +412,7 @@ FROM         ArkInwWspolny";
 			try
 			{
 				// The same open and restore rule as in Insert applies.
-				int returnValue = this.Adapter.UpdateCommand.ExecuteNonQuery();
-				return returnValue;
+				return this.Adapter.UpdateCommand.ExecuteNonQuery();
 			}
 			finally
 			{
